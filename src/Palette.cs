@@ -226,6 +226,162 @@ namespace Android.Support.V7.Graphics {
 		static IntPtr id_getSwatchForTarget_Landroid_support_v7_graphics_Target_;
 		static IntPtr id_getVibrantColor_I;
 
+		[Register ("from", "(Landroid/graphics/Bitmap;)Landroid/support/v7/graphics/Palette$Builder;", "")]
+		public static global::Android.Support.V7.Graphics.Palette.Builder From (global::Android.Graphics.Bitmap p0)
+		{
+			if (id_from_Landroid_graphics_Bitmap_ == IntPtr.Zero)
+				id_from_Landroid_graphics_Bitmap_ = JNIEnv.GetStaticMethodID (class_ref, "from", "(Landroid/graphics/Bitmap;)Landroid/support/v7/graphics/Palette$Builder;");
+			try {
+				return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Graphics.Palette.Builder> (JNIEnv.CallStaticObjectMethod (class_ref, id_from_Landroid_graphics_Bitmap_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
+
+		[Register ("from", "(Ljava/util/List;)Landroid/support/v7/graphics/Palette;", "")]
+		public static global::Android.Support.V7.Graphics.Palette From (global::System.Collections.Generic.IList<global::Android.Support.V7.Graphics.Palette.Swatch> p0)
+		{
+			if (id_from_Ljava_util_List_ == IntPtr.Zero)
+				id_from_Ljava_util_List_ = JNIEnv.GetStaticMethodID (class_ref, "from", "(Ljava/util/List;)Landroid/support/v7/graphics/Palette;");
+			IntPtr native_p0 = global::Android.Runtime.JavaList<global::Android.Support.V7.Graphics.Palette.Swatch>.ToLocalJniHandle (p0);
+			try {
+				return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Graphics.Palette> (JNIEnv.CallStaticObjectMethod (class_ref, id_from_Ljava_util_List_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
+
+		[Register ("generate", "(Landroid/graphics/Bitmap;)Landroid/support/v7/graphics/Palette;", "")]
+		public static global::Android.Support.V7.Graphics.Palette Generate (global::Android.Graphics.Bitmap p0)
+		{
+			if (id_generate_Landroid_graphics_Bitmap_ == IntPtr.Zero)
+				id_generate_Landroid_graphics_Bitmap_ = JNIEnv.GetStaticMethodID (class_ref, "generate", "(Landroid/graphics/Bitmap;)Landroid/support/v7/graphics/Palette;");
+			try {
+				return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Graphics.Palette> (JNIEnv.CallStaticObjectMethod (class_ref, id_generate_Landroid_graphics_Bitmap_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
+
+		[Register ("generate", "(Landroid/graphics/Bitmap;I)Landroid/support/v7/graphics/Palette;", "")]
+		public static global::Android.Support.V7.Graphics.Palette Generate (global::Android.Graphics.Bitmap p0, int p1)
+		{
+			if (id_generate_Landroid_graphics_Bitmap_I == IntPtr.Zero)
+				id_generate_Landroid_graphics_Bitmap_I = JNIEnv.GetStaticMethodID (class_ref, "generate", "(Landroid/graphics/Bitmap;I)Landroid/support/v7/graphics/Palette;");
+			try {
+				return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Graphics.Palette> (JNIEnv.CallStaticObjectMethod (class_ref, id_generate_Landroid_graphics_Bitmap_I, new JValue (p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
+
+		[Register ("generateAsync", "(Landroid/graphics/Bitmap;Landroid/support/v7/graphics/Palette$PaletteAsyncListener;)Landroid/os/AsyncTask;", "")]
+		public static global::Android.OS.AsyncTask GenerateAsync (global::Android.Graphics.Bitmap p0, global::Android.Support.V7.Graphics.Palette.IPaletteAsyncListener p1)
+		{
+			if (id_generateAsync_Landroid_graphics_Bitmap_Landroid_support_v7_graphics_Palette_PaletteAsyncListener_ == IntPtr.Zero)
+				id_generateAsync_Landroid_graphics_Bitmap_Landroid_support_v7_graphics_Palette_PaletteAsyncListener_ = JNIEnv.GetStaticMethodID (class_ref, "generateAsync", "(Landroid/graphics/Bitmap;Landroid/support/v7/graphics/Palette$PaletteAsyncListener;)Landroid/os/AsyncTask;");
+			try {
+				return global::Java.Lang.Object.GetObject<global::Android.OS.AsyncTask> (JNIEnv.CallStaticObjectMethod (class_ref, id_generateAsync_Landroid_graphics_Bitmap_Landroid_support_v7_graphics_Palette_PaletteAsyncListener_, new JValue (p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
+
+		[Register ("generateAsync", "(Landroid/graphics/Bitmap;ILandroid/support/v7/graphics/Palette$PaletteAsyncListener;)Landroid/os/AsyncTask;", "")]
+		public static global::Android.OS.AsyncTask GenerateAsync (global::Android.Graphics.Bitmap p0, int p1, global::Android.Support.V7.Graphics.Palette.IPaletteAsyncListener p2)
+		{
+			if (id_generateAsync_Landroid_graphics_Bitmap_ILandroid_support_v7_graphics_Palette_PaletteAsyncListener_ == IntPtr.Zero)
+				id_generateAsync_Landroid_graphics_Bitmap_ILandroid_support_v7_graphics_Palette_PaletteAsyncListener_ = JNIEnv.GetStaticMethodID (class_ref, "generateAsync", "(Landroid/graphics/Bitmap;ILandroid/support/v7/graphics/Palette$PaletteAsyncListener;)Landroid/os/AsyncTask;");
+			try {
+				return global::Java.Lang.Object.GetObject<global::Android.OS.AsyncTask> (JNIEnv.CallStaticObjectMethod (class_ref, id_generateAsync_Landroid_graphics_Bitmap_ILandroid_support_v7_graphics_Palette_PaletteAsyncListener_, new JValue (p0), new JValue (p1), new JValue (p2)), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
+
+		[Register ("getColorForTarget", "(Landroid/support/v7/graphics/Target;I)I", "")]
+		public int GetColorForTarget (global::Android.Support.V7.Graphics.Target p0, int p1)
+		{
+			if (id_getColorForTarget_Landroid_support_v7_graphics_Target_I == IntPtr.Zero)
+				id_getColorForTarget_Landroid_support_v7_graphics_Target_I = JNIEnv.GetMethodID (class_ref, "getColorForTarget", "(Landroid/support/v7/graphics/Target;I)I");
+			try {
+				return JNIEnv.CallIntMethod (Handle, id_getColorForTarget_Landroid_support_v7_graphics_Target_I, new JValue (p0), new JValue (p1));
+			} finally {
+			}
+		}
+
+		[Register ("getDarkMutedColor", "(I)I", "")]
+		public int GetDarkMutedColor (int p0)
+		{
+			if (id_getDarkMutedColor_I == IntPtr.Zero)
+				id_getDarkMutedColor_I = JNIEnv.GetMethodID (class_ref, "getDarkMutedColor", "(I)I");
+			try {
+				return JNIEnv.CallIntMethod (Handle, id_getDarkMutedColor_I, new JValue (p0));
+			} finally {
+			}
+		}
+
+		[Register ("getDarkVibrantColor", "(I)I", "")]
+		public int GetDarkVibrantColor (int p0)
+		{
+			if (id_getDarkVibrantColor_I == IntPtr.Zero)
+				id_getDarkVibrantColor_I = JNIEnv.GetMethodID (class_ref, "getDarkVibrantColor", "(I)I");
+			try {
+				return JNIEnv.CallIntMethod (Handle, id_getDarkVibrantColor_I, new JValue (p0));
+			} finally {
+			}
+		}
+
+		[Register ("getLightMutedColor", "(I)I", "")]
+		public int GetLightMutedColor (int p0)
+		{
+			if (id_getLightMutedColor_I == IntPtr.Zero)
+				id_getLightMutedColor_I = JNIEnv.GetMethodID (class_ref, "getLightMutedColor", "(I)I");
+			try {
+				return JNIEnv.CallIntMethod (Handle, id_getLightMutedColor_I, new JValue (p0));
+			} finally {
+			}
+		}
+
+		[Register ("getLightVibrantColor", "(I)I", "")]
+		public int GetLightVibrantColor (int p0)
+		{
+			if (id_getLightVibrantColor_I == IntPtr.Zero)
+				id_getLightVibrantColor_I = JNIEnv.GetMethodID (class_ref, "getLightVibrantColor", "(I)I");
+			try {
+				return JNIEnv.CallIntMethod (Handle, id_getLightVibrantColor_I, new JValue (p0));
+			} finally {
+			}
+		}
+
+		[Register ("getMutedColor", "(I)I", "")]
+		public int GetMutedColor (int p0)
+		{
+			if (id_getMutedColor_I == IntPtr.Zero)
+				id_getMutedColor_I = JNIEnv.GetMethodID (class_ref, "getMutedColor", "(I)I");
+			try {
+				return JNIEnv.CallIntMethod (Handle, id_getMutedColor_I, new JValue (p0));
+			} finally {
+			}
+		}
+
+		[Register ("getSwatchForTarget", "(Landroid/support/v7/graphics/Target;)Landroid/support/v7/graphics/Palette$Swatch;", "")]
+		public global::Android.Support.V7.Graphics.Palette.Swatch GetSwatchForTarget (global::Android.Support.V7.Graphics.Target p0)
+		{
+			if (id_getSwatchForTarget_Landroid_support_v7_graphics_Target_ == IntPtr.Zero)
+				id_getSwatchForTarget_Landroid_support_v7_graphics_Target_ = JNIEnv.GetMethodID (class_ref, "getSwatchForTarget", "(Landroid/support/v7/graphics/Target;)Landroid/support/v7/graphics/Palette$Swatch;");
+			try {
+				return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Graphics.Palette.Swatch> (JNIEnv.CallObjectMethod (Handle, id_getSwatchForTarget_Landroid_support_v7_graphics_Target_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
+
+		[Register ("getVibrantColor", "(I)I", "")]
+		public int GetVibrantColor (int p0)
+		{
+			if (id_getVibrantColor_I == IntPtr.Zero)
+				id_getVibrantColor_I = JNIEnv.GetMethodID (class_ref, "getVibrantColor", "(I)I");
+			try {
+				return JNIEnv.CallIntMethod (Handle, id_getVibrantColor_I, new JValue (p0));
+			} finally {
+			}
+		}
+
 		/// <summary>
 		/// Wraps the Java builder; each configuration method calls Java and wraps the builder that
 		/// Java returns, so calls can be chained before Generate produces a Palette.
@@ -263,6 +419,58 @@ namespace Android.Support.V7.Graphics {
 			static IntPtr id_ctor_Ljava_util_List_;
 			static IntPtr id_addFilter_Landroid_support_v7_graphics_Palette_Filter_;
 			static IntPtr id_addTarget_Landroid_support_v7_graphics_Target_;
+
+			[Register (".ctor", "(Landroid/graphics/Bitmap;)V", "")]
+			public Builder (global::Android.Graphics.Bitmap p0) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+			{
+				if (Handle != IntPtr.Zero)
+					return;
+				if (id_ctor_Landroid_graphics_Bitmap_ == IntPtr.Zero)
+					id_ctor_Landroid_graphics_Bitmap_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroid/graphics/Bitmap;)V");
+				try {
+					SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_graphics_Bitmap_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+					JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_graphics_Bitmap_, new JValue (p0));
+				} finally {
+				}
+			}
+
+			[Register (".ctor", "(Ljava/util/List;)V", "")]
+			public Builder (global::System.Collections.Generic.IList<global::Android.Support.V7.Graphics.Palette.Swatch> p0) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+			{
+				if (Handle != IntPtr.Zero)
+					return;
+				if (id_ctor_Ljava_util_List_ == IntPtr.Zero)
+					id_ctor_Ljava_util_List_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Ljava/util/List;)V");
+				IntPtr native_p0 = global::Android.Runtime.JavaList<global::Android.Support.V7.Graphics.Palette.Swatch>.ToLocalJniHandle (p0);
+				try {
+					SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor_Ljava_util_List_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
+					JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Ljava_util_List_, new JValue (native_p0));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_p0);
+				}
+			}
+
+			[Register ("addFilter", "(Landroid/support/v7/graphics/Palette$Filter;)Landroid/support/v7/graphics/Palette$Builder;", "")]
+			public global::Android.Support.V7.Graphics.Palette.Builder AddFilter (global::Android.Support.V7.Graphics.Palette.IFilter p0)
+			{
+				if (id_addFilter_Landroid_support_v7_graphics_Palette_Filter_ == IntPtr.Zero)
+					id_addFilter_Landroid_support_v7_graphics_Palette_Filter_ = JNIEnv.GetMethodID (class_ref, "addFilter", "(Landroid/support/v7/graphics/Palette$Filter;)Landroid/support/v7/graphics/Palette$Builder;");
+				try {
+					return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Graphics.Palette.Builder> (JNIEnv.CallObjectMethod (Handle, id_addFilter_Landroid_support_v7_graphics_Palette_Filter_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+
+			[Register ("addTarget", "(Landroid/support/v7/graphics/Target;)Landroid/support/v7/graphics/Palette$Builder;", "")]
+			public global::Android.Support.V7.Graphics.Palette.Builder AddTarget (global::Android.Support.V7.Graphics.Target p0)
+			{
+				if (id_addTarget_Landroid_support_v7_graphics_Target_ == IntPtr.Zero)
+					id_addTarget_Landroid_support_v7_graphics_Target_ = JNIEnv.GetMethodID (class_ref, "addTarget", "(Landroid/support/v7/graphics/Target;)Landroid/support/v7/graphics/Palette$Builder;");
+				try {
+					return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Graphics.Palette.Builder> (JNIEnv.CallObjectMethod (Handle, id_addTarget_Landroid_support_v7_graphics_Target_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
 			// Metadata.xml XPath method reference: path="/api/package[@name='android.support.v7.graphics']/class[@name='Palette.Builder']/method[@name='clearFilters' and count(parameter)=0]"
 			[Register ("clearFilters", "()Landroid/support/v7/graphics/Palette$Builder;", "")]
 			public global::Android.Support.V7.Graphics.Palette.Builder ClearFilters ()
@@ -335,6 +543,71 @@ namespace Android.Support.V7.Graphics {
 			static IntPtr id_resizeBitmapArea_I;
 			static IntPtr id_resizeBitmapSize_I;
 			static IntPtr id_setRegion_IIII;
+
+			[Register ("generate", "(Landroid/support/v7/graphics/Palette$PaletteAsyncListener;)Landroid/os/AsyncTask;", "")]
+			public global::Android.OS.AsyncTask Generate (global::Android.Support.V7.Graphics.Palette.IPaletteAsyncListener p0)
+			{
+				if (id_generate_Landroid_support_v7_graphics_Palette_PaletteAsyncListener_ == IntPtr.Zero)
+					id_generate_Landroid_support_v7_graphics_Palette_PaletteAsyncListener_ = JNIEnv.GetMethodID (class_ref, "generate", "(Landroid/support/v7/graphics/Palette$PaletteAsyncListener;)Landroid/os/AsyncTask;");
+				try {
+					return global::Java.Lang.Object.GetObject<global::Android.OS.AsyncTask> (JNIEnv.CallObjectMethod (Handle, id_generate_Landroid_support_v7_graphics_Palette_PaletteAsyncListener_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+
+			/// <summary>
+			/// Generates asynchronously into handler, called with this builder as sender.
+			/// </summary>
+			public global::Android.OS.AsyncTask Generate (EventHandler<PaletteAsyncEventArgs> handler)
+			{
+				var __implementor = new IPaletteAsyncListenerImplementor (this);
+				__implementor.Handler = handler;
+				return Generate (__implementor);
+			}
+
+			[Register ("maximumColorCount", "(I)Landroid/support/v7/graphics/Palette$Builder;", "")]
+			public global::Android.Support.V7.Graphics.Palette.Builder MaximumColorCount (int p0)
+			{
+				if (id_maximumColorCount_I == IntPtr.Zero)
+					id_maximumColorCount_I = JNIEnv.GetMethodID (class_ref, "maximumColorCount", "(I)Landroid/support/v7/graphics/Palette$Builder;");
+				try {
+					return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Graphics.Palette.Builder> (JNIEnv.CallObjectMethod (Handle, id_maximumColorCount_I, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+
+			[Register ("resizeBitmapArea", "(I)Landroid/support/v7/graphics/Palette$Builder;", "")]
+			public global::Android.Support.V7.Graphics.Palette.Builder ResizeBitmapArea (int p0)
+			{
+				if (id_resizeBitmapArea_I == IntPtr.Zero)
+					id_resizeBitmapArea_I = JNIEnv.GetMethodID (class_ref, "resizeBitmapArea", "(I)Landroid/support/v7/graphics/Palette$Builder;");
+				try {
+					return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Graphics.Palette.Builder> (JNIEnv.CallObjectMethod (Handle, id_resizeBitmapArea_I, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+
+			[Register ("resizeBitmapSize", "(I)Landroid/support/v7/graphics/Palette$Builder;", "")]
+			public global::Android.Support.V7.Graphics.Palette.Builder ResizeBitmapSize (int p0)
+			{
+				if (id_resizeBitmapSize_I == IntPtr.Zero)
+					id_resizeBitmapSize_I = JNIEnv.GetMethodID (class_ref, "resizeBitmapSize", "(I)Landroid/support/v7/graphics/Palette$Builder;");
+				try {
+					return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Graphics.Palette.Builder> (JNIEnv.CallObjectMethod (Handle, id_resizeBitmapSize_I, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+
+			[Register ("setRegion", "(IIII)Landroid/support/v7/graphics/Palette$Builder;", "")]
+			public global::Android.Support.V7.Graphics.Palette.Builder SetRegion (int p0, int p1, int p2, int p3)
+			{
+				if (id_setRegion_IIII == IntPtr.Zero)
+					id_setRegion_IIII = JNIEnv.GetMethodID (class_ref, "setRegion", "(IIII)Landroid/support/v7/graphics/Palette$Builder;");
+				try {
+					return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Graphics.Palette.Builder> (JNIEnv.CallObjectMethod (Handle, id_setRegion_IIII, new JValue (p0), new JValue (p1), new JValue (p2), new JValue (p3)), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
 		}
 
 		[Register ("android/support/v7/graphics/Palette$Filter", DoNotGenerateAcw=true)]
@@ -436,6 +709,20 @@ namespace Android.Support.V7.Graphics {
 			}
 
 			IntPtr id_isAllowed_IarrayF;
+			public bool IsAllowed (int rgb, float[] hsl)
+			{
+				if (id_isAllowed_IarrayF == IntPtr.Zero)
+					id_isAllowed_IarrayF = JNIEnv.GetMethodID (class_ref, "isAllowed", "(I[F)Z");
+				IntPtr native_hsl = JNIEnv.NewArray (hsl);
+				try {
+					return JNIEnv.CallBooleanMethod (Handle, id_isAllowed_IarrayF, new JValue (rgb), new JValue (native_hsl));
+				} finally {
+					if (hsl != null) {
+						JNIEnv.CopyArray (native_hsl, hsl);
+						JNIEnv.DeleteLocalRef (native_hsl);
+					}
+				}
+			}
 
 			/// <summary>
 			/// Interface class used by Validate; it is set during static initialization, before the
@@ -521,6 +808,12 @@ namespace Android.Support.V7.Graphics {
 			}
 
 			IntPtr id_onGenerated_Landroid_support_v7_graphics_Palette_;
+			public void OnGenerated (global::Android.Support.V7.Graphics.Palette palette)
+			{
+				if (id_onGenerated_Landroid_support_v7_graphics_Palette_ == IntPtr.Zero)
+					id_onGenerated_Landroid_support_v7_graphics_Palette_ = JNIEnv.GetMethodID (class_ref, "onGenerated", "(Landroid/support/v7/graphics/Palette;)V");
+				JNIEnv.CallVoidMethod (Handle, id_onGenerated_Landroid_support_v7_graphics_Palette_, new JValue (palette));
+			}
 
 			static IntPtr java_class_ref = JNIEnv.FindClass ("android/support/v7/graphics/Palette$PaletteAsyncListener");
 		}
@@ -632,6 +925,21 @@ namespace Android.Support.V7.Graphics {
 			}
 
 			static IntPtr id_ctor_II;
+
+			[Register (".ctor", "(II)V", "")]
+			public Swatch (int p0, int p1) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+			{
+				if (Handle != IntPtr.Zero)
+					return;
+				if (id_ctor_II == IntPtr.Zero)
+					id_ctor_II = JNIEnv.GetMethodID (class_ref, "<init>", "(II)V");
+				try {
+					SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor_II, new JValue (p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
+					JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_II, new JValue (p0), new JValue (p1));
+				} finally {
+				}
+			}
+
 			// Metadata.xml XPath method reference: path="/api/package[@name='android.support.v7.graphics']/class[@name='Palette.Swatch']/method[@name='getBodyTextColor' and count(parameter)=0]"
 			public int BodyTextColor {
 				[Register ("getBodyTextColor", "()I", "GetGetBodyTextColorHandler")]
