@@ -212,7 +212,7 @@ namespace AndroidHost {
 				sums [3] += pixel & 0xFF;
 			}
 			var colors = counts.Values.Select (s => new long[] { s [0], s [1] / s [0], s [2] / s [0], s [3] / s [0] })
-				.Where (c => filters.All (f => (bool) JNIEnv.Call (f, f.GetType (), "isAllowed", "(I[F)Z", Average (new [] { c }), Colors.ToHsl (Average (new [] { c })))))
+				.Where (c => Allowed (Average (new [] { c })))
 				.ToList ();
 			var boxes = new List<List<long[]>> ();
 			if (colors.Count > 0)
@@ -221,7 +221,7 @@ namespace AndroidHost {
 				var box = boxes.Where (b => b.Count > 1).OrderByDescending (Range).FirstOrDefault ();
 				if (box == null)
 					break;
-				int channel = Enumerable.Range (1, 3).OrderByDescending (c => box.Max (s => s [c]) - box.Min (s => s [c])).First ();
+				int channel = Enumerable.Range (1, 3).OrderByDescending (c => Spread (box, c)).First ();
 				box.Sort ((a, b) => a [channel].CompareTo (b [channel]));
 				long half = box.Sum (s => s [0]) / 2, seen = box [0] [0];
 				int split = 1;
@@ -234,9 +234,19 @@ namespace AndroidHost {
 			return boxes.Select (b => new JavaSwatch (Average (b), (int) b.Sum (s => s [0]))).ToList ();
 		}
 
+		bool Allowed (int rgb)
+		{
+			return filters.All (f => (bool) JNIEnv.Call (f, f.GetType (), "isAllowed", "(I[F)Z", rgb, Colors.ToHsl (rgb)));
+		}
+
+		static long Spread (List<long[]> box, int channel)
+		{
+			return box.Max (s => s [channel]) - box.Min (s => s [channel]);
+		}
+
 		static long Range (List<long[]> box)
 		{
-			return Enumerable.Range (1, 3).Max (c => box.Max (s => s [c]) - box.Min (s => s [c]));
+			return Enumerable.Range (1, 3).Max (c => Spread (box, c));
 		}
 
 		// Population-weighted mean colour of entries { population, r, g, b }.
