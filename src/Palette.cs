@@ -227,157 +227,157 @@ namespace Android.Support.V7.Graphics {
 		static IntPtr id_getVibrantColor_I;
 
 		[Register ("from", "(Landroid/graphics/Bitmap;)Landroid/support/v7/graphics/Palette$Builder;", "")]
-		public static global::Android.Support.V7.Graphics.Palette.Builder From (global::Android.Graphics.Bitmap p0)
+		public static global::Android.Support.V7.Graphics.Palette.Builder From (global::Android.Graphics.Bitmap bitmap)
 		{
 			if (id_from_Landroid_graphics_Bitmap_ == IntPtr.Zero)
 				id_from_Landroid_graphics_Bitmap_ = JNIEnv.GetStaticMethodID (class_ref, "from", "(Landroid/graphics/Bitmap;)Landroid/support/v7/graphics/Palette$Builder;");
 			try {
-				return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Graphics.Palette.Builder> (JNIEnv.CallStaticObjectMethod (class_ref, id_from_Landroid_graphics_Bitmap_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Graphics.Palette.Builder> (JNIEnv.CallStaticObjectMethod (class_ref, id_from_Landroid_graphics_Bitmap_, new JValue (bitmap)), JniHandleOwnership.TransferLocalRef);
 			} finally {
 			}
 		}
 
 		[Register ("from", "(Ljava/util/List;)Landroid/support/v7/graphics/Palette;", "")]
-		public static global::Android.Support.V7.Graphics.Palette From (global::System.Collections.Generic.IList<global::Android.Support.V7.Graphics.Palette.Swatch> p0)
+		public static global::Android.Support.V7.Graphics.Palette From (global::System.Collections.Generic.IList<global::Android.Support.V7.Graphics.Palette.Swatch> swatches)
 		{
 			if (id_from_Ljava_util_List_ == IntPtr.Zero)
 				id_from_Ljava_util_List_ = JNIEnv.GetStaticMethodID (class_ref, "from", "(Ljava/util/List;)Landroid/support/v7/graphics/Palette;");
-			IntPtr native_p0 = global::Android.Runtime.JavaList<global::Android.Support.V7.Graphics.Palette.Swatch>.ToLocalJniHandle (p0);
+			IntPtr native_swatches = global::Android.Runtime.JavaList<global::Android.Support.V7.Graphics.Palette.Swatch>.ToLocalJniHandle (swatches);
 			try {
-				return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Graphics.Palette> (JNIEnv.CallStaticObjectMethod (class_ref, id_from_Ljava_util_List_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Graphics.Palette> (JNIEnv.CallStaticObjectMethod (class_ref, id_from_Ljava_util_List_, new JValue (native_swatches)), JniHandleOwnership.TransferLocalRef);
 			} finally {
-				JNIEnv.DeleteLocalRef (native_p0);
+				JNIEnv.DeleteLocalRef (native_swatches);
 			}
 		}
 
 		[Register ("generate", "(Landroid/graphics/Bitmap;)Landroid/support/v7/graphics/Palette;", "")]
-		public static global::Android.Support.V7.Graphics.Palette Generate (global::Android.Graphics.Bitmap p0)
+		public static global::Android.Support.V7.Graphics.Palette Generate (global::Android.Graphics.Bitmap bitmap)
 		{
 			if (id_generate_Landroid_graphics_Bitmap_ == IntPtr.Zero)
 				id_generate_Landroid_graphics_Bitmap_ = JNIEnv.GetStaticMethodID (class_ref, "generate", "(Landroid/graphics/Bitmap;)Landroid/support/v7/graphics/Palette;");
 			try {
-				return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Graphics.Palette> (JNIEnv.CallStaticObjectMethod (class_ref, id_generate_Landroid_graphics_Bitmap_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Graphics.Palette> (JNIEnv.CallStaticObjectMethod (class_ref, id_generate_Landroid_graphics_Bitmap_, new JValue (bitmap)), JniHandleOwnership.TransferLocalRef);
 			} finally {
 			}
 		}
 
 		[Register ("generate", "(Landroid/graphics/Bitmap;I)Landroid/support/v7/graphics/Palette;", "")]
-		public static global::Android.Support.V7.Graphics.Palette Generate (global::Android.Graphics.Bitmap p0, int p1)
+		public static global::Android.Support.V7.Graphics.Palette Generate (global::Android.Graphics.Bitmap bitmap, int numColors)
 		{
 			if (id_generate_Landroid_graphics_Bitmap_I == IntPtr.Zero)
 				id_generate_Landroid_graphics_Bitmap_I = JNIEnv.GetStaticMethodID (class_ref, "generate", "(Landroid/graphics/Bitmap;I)Landroid/support/v7/graphics/Palette;");
 			try {
-				return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Graphics.Palette> (JNIEnv.CallStaticObjectMethod (class_ref, id_generate_Landroid_graphics_Bitmap_I, new JValue (p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Graphics.Palette> (JNIEnv.CallStaticObjectMethod (class_ref, id_generate_Landroid_graphics_Bitmap_I, new JValue (bitmap), new JValue (numColors)), JniHandleOwnership.TransferLocalRef);
 			} finally {
 			}
 		}
 
 		[Register ("generateAsync", "(Landroid/graphics/Bitmap;Landroid/support/v7/graphics/Palette$PaletteAsyncListener;)Landroid/os/AsyncTask;", "")]
-		public static global::Android.OS.AsyncTask GenerateAsync (global::Android.Graphics.Bitmap p0, global::Android.Support.V7.Graphics.Palette.IPaletteAsyncListener p1)
+		public static global::Android.OS.AsyncTask GenerateAsync (global::Android.Graphics.Bitmap bitmap, global::Android.Support.V7.Graphics.Palette.IPaletteAsyncListener listener)
 		{
 			if (id_generateAsync_Landroid_graphics_Bitmap_Landroid_support_v7_graphics_Palette_PaletteAsyncListener_ == IntPtr.Zero)
 				id_generateAsync_Landroid_graphics_Bitmap_Landroid_support_v7_graphics_Palette_PaletteAsyncListener_ = JNIEnv.GetStaticMethodID (class_ref, "generateAsync", "(Landroid/graphics/Bitmap;Landroid/support/v7/graphics/Palette$PaletteAsyncListener;)Landroid/os/AsyncTask;");
 			try {
-				return global::Java.Lang.Object.GetObject<global::Android.OS.AsyncTask> (JNIEnv.CallStaticObjectMethod (class_ref, id_generateAsync_Landroid_graphics_Bitmap_Landroid_support_v7_graphics_Palette_PaletteAsyncListener_, new JValue (p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Android.OS.AsyncTask> (JNIEnv.CallStaticObjectMethod (class_ref, id_generateAsync_Landroid_graphics_Bitmap_Landroid_support_v7_graphics_Palette_PaletteAsyncListener_, new JValue (bitmap), new JValue (listener)), JniHandleOwnership.TransferLocalRef);
 			} finally {
 			}
 		}
 
 		[Register ("generateAsync", "(Landroid/graphics/Bitmap;ILandroid/support/v7/graphics/Palette$PaletteAsyncListener;)Landroid/os/AsyncTask;", "")]
-		public static global::Android.OS.AsyncTask GenerateAsync (global::Android.Graphics.Bitmap p0, int p1, global::Android.Support.V7.Graphics.Palette.IPaletteAsyncListener p2)
+		public static global::Android.OS.AsyncTask GenerateAsync (global::Android.Graphics.Bitmap bitmap, int numColors, global::Android.Support.V7.Graphics.Palette.IPaletteAsyncListener listener)
 		{
 			if (id_generateAsync_Landroid_graphics_Bitmap_ILandroid_support_v7_graphics_Palette_PaletteAsyncListener_ == IntPtr.Zero)
 				id_generateAsync_Landroid_graphics_Bitmap_ILandroid_support_v7_graphics_Palette_PaletteAsyncListener_ = JNIEnv.GetStaticMethodID (class_ref, "generateAsync", "(Landroid/graphics/Bitmap;ILandroid/support/v7/graphics/Palette$PaletteAsyncListener;)Landroid/os/AsyncTask;");
 			try {
-				return global::Java.Lang.Object.GetObject<global::Android.OS.AsyncTask> (JNIEnv.CallStaticObjectMethod (class_ref, id_generateAsync_Landroid_graphics_Bitmap_ILandroid_support_v7_graphics_Palette_PaletteAsyncListener_, new JValue (p0), new JValue (p1), new JValue (p2)), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Android.OS.AsyncTask> (JNIEnv.CallStaticObjectMethod (class_ref, id_generateAsync_Landroid_graphics_Bitmap_ILandroid_support_v7_graphics_Palette_PaletteAsyncListener_, new JValue (bitmap), new JValue (numColors), new JValue (listener)), JniHandleOwnership.TransferLocalRef);
 			} finally {
 			}
 		}
 
 		[Register ("getColorForTarget", "(Landroid/support/v7/graphics/Target;I)I", "")]
-		public int GetColorForTarget (global::Android.Support.V7.Graphics.Target p0, int p1)
+		public int GetColorForTarget (global::Android.Support.V7.Graphics.Target target, int defaultColor)
 		{
 			if (id_getColorForTarget_Landroid_support_v7_graphics_Target_I == IntPtr.Zero)
 				id_getColorForTarget_Landroid_support_v7_graphics_Target_I = JNIEnv.GetMethodID (class_ref, "getColorForTarget", "(Landroid/support/v7/graphics/Target;I)I");
 			try {
-				return JNIEnv.CallIntMethod (Handle, id_getColorForTarget_Landroid_support_v7_graphics_Target_I, new JValue (p0), new JValue (p1));
+				return JNIEnv.CallIntMethod (Handle, id_getColorForTarget_Landroid_support_v7_graphics_Target_I, new JValue (target), new JValue (defaultColor));
 			} finally {
 			}
 		}
 
 		[Register ("getDarkMutedColor", "(I)I", "")]
-		public int GetDarkMutedColor (int p0)
+		public int GetDarkMutedColor (int defaultColor)
 		{
 			if (id_getDarkMutedColor_I == IntPtr.Zero)
 				id_getDarkMutedColor_I = JNIEnv.GetMethodID (class_ref, "getDarkMutedColor", "(I)I");
 			try {
-				return JNIEnv.CallIntMethod (Handle, id_getDarkMutedColor_I, new JValue (p0));
+				return JNIEnv.CallIntMethod (Handle, id_getDarkMutedColor_I, new JValue (defaultColor));
 			} finally {
 			}
 		}
 
 		[Register ("getDarkVibrantColor", "(I)I", "")]
-		public int GetDarkVibrantColor (int p0)
+		public int GetDarkVibrantColor (int defaultColor)
 		{
 			if (id_getDarkVibrantColor_I == IntPtr.Zero)
 				id_getDarkVibrantColor_I = JNIEnv.GetMethodID (class_ref, "getDarkVibrantColor", "(I)I");
 			try {
-				return JNIEnv.CallIntMethod (Handle, id_getDarkVibrantColor_I, new JValue (p0));
+				return JNIEnv.CallIntMethod (Handle, id_getDarkVibrantColor_I, new JValue (defaultColor));
 			} finally {
 			}
 		}
 
 		[Register ("getLightMutedColor", "(I)I", "")]
-		public int GetLightMutedColor (int p0)
+		public int GetLightMutedColor (int defaultColor)
 		{
 			if (id_getLightMutedColor_I == IntPtr.Zero)
 				id_getLightMutedColor_I = JNIEnv.GetMethodID (class_ref, "getLightMutedColor", "(I)I");
 			try {
-				return JNIEnv.CallIntMethod (Handle, id_getLightMutedColor_I, new JValue (p0));
+				return JNIEnv.CallIntMethod (Handle, id_getLightMutedColor_I, new JValue (defaultColor));
 			} finally {
 			}
 		}
 
 		[Register ("getLightVibrantColor", "(I)I", "")]
-		public int GetLightVibrantColor (int p0)
+		public int GetLightVibrantColor (int defaultColor)
 		{
 			if (id_getLightVibrantColor_I == IntPtr.Zero)
 				id_getLightVibrantColor_I = JNIEnv.GetMethodID (class_ref, "getLightVibrantColor", "(I)I");
 			try {
-				return JNIEnv.CallIntMethod (Handle, id_getLightVibrantColor_I, new JValue (p0));
+				return JNIEnv.CallIntMethod (Handle, id_getLightVibrantColor_I, new JValue (defaultColor));
 			} finally {
 			}
 		}
 
 		[Register ("getMutedColor", "(I)I", "")]
-		public int GetMutedColor (int p0)
+		public int GetMutedColor (int defaultColor)
 		{
 			if (id_getMutedColor_I == IntPtr.Zero)
 				id_getMutedColor_I = JNIEnv.GetMethodID (class_ref, "getMutedColor", "(I)I");
 			try {
-				return JNIEnv.CallIntMethod (Handle, id_getMutedColor_I, new JValue (p0));
+				return JNIEnv.CallIntMethod (Handle, id_getMutedColor_I, new JValue (defaultColor));
 			} finally {
 			}
 		}
 
 		[Register ("getSwatchForTarget", "(Landroid/support/v7/graphics/Target;)Landroid/support/v7/graphics/Palette$Swatch;", "")]
-		public global::Android.Support.V7.Graphics.Palette.Swatch GetSwatchForTarget (global::Android.Support.V7.Graphics.Target p0)
+		public global::Android.Support.V7.Graphics.Palette.Swatch GetSwatchForTarget (global::Android.Support.V7.Graphics.Target target)
 		{
 			if (id_getSwatchForTarget_Landroid_support_v7_graphics_Target_ == IntPtr.Zero)
 				id_getSwatchForTarget_Landroid_support_v7_graphics_Target_ = JNIEnv.GetMethodID (class_ref, "getSwatchForTarget", "(Landroid/support/v7/graphics/Target;)Landroid/support/v7/graphics/Palette$Swatch;");
 			try {
-				return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Graphics.Palette.Swatch> (JNIEnv.CallObjectMethod (Handle, id_getSwatchForTarget_Landroid_support_v7_graphics_Target_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+				return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Graphics.Palette.Swatch> (JNIEnv.CallObjectMethod (Handle, id_getSwatchForTarget_Landroid_support_v7_graphics_Target_, new JValue (target)), JniHandleOwnership.TransferLocalRef);
 			} finally {
 			}
 		}
 
 		[Register ("getVibrantColor", "(I)I", "")]
-		public int GetVibrantColor (int p0)
+		public int GetVibrantColor (int defaultColor)
 		{
 			if (id_getVibrantColor_I == IntPtr.Zero)
 				id_getVibrantColor_I = JNIEnv.GetMethodID (class_ref, "getVibrantColor", "(I)I");
 			try {
-				return JNIEnv.CallIntMethod (Handle, id_getVibrantColor_I, new JValue (p0));
+				return JNIEnv.CallIntMethod (Handle, id_getVibrantColor_I, new JValue (defaultColor));
 			} finally {
 			}
 		}
@@ -421,53 +421,53 @@ namespace Android.Support.V7.Graphics {
 			static IntPtr id_addTarget_Landroid_support_v7_graphics_Target_;
 
 			[Register (".ctor", "(Landroid/graphics/Bitmap;)V", "")]
-			public Builder (global::Android.Graphics.Bitmap p0) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+			public Builder (global::Android.Graphics.Bitmap bitmap) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
 				if (Handle != IntPtr.Zero)
 					return;
 				if (id_ctor_Landroid_graphics_Bitmap_ == IntPtr.Zero)
 					id_ctor_Landroid_graphics_Bitmap_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Landroid/graphics/Bitmap;)V");
 				try {
-					SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_graphics_Bitmap_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
-					JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_graphics_Bitmap_, new JValue (p0));
+					SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor_Landroid_graphics_Bitmap_, new JValue (bitmap)), JniHandleOwnership.TransferLocalRef);
+					JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Landroid_graphics_Bitmap_, new JValue (bitmap));
 				} finally {
 				}
 			}
 
 			[Register (".ctor", "(Ljava/util/List;)V", "")]
-			public Builder (global::System.Collections.Generic.IList<global::Android.Support.V7.Graphics.Palette.Swatch> p0) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+			public Builder (global::System.Collections.Generic.IList<global::Android.Support.V7.Graphics.Palette.Swatch> swatches) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
 				if (Handle != IntPtr.Zero)
 					return;
 				if (id_ctor_Ljava_util_List_ == IntPtr.Zero)
 					id_ctor_Ljava_util_List_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Ljava/util/List;)V");
-				IntPtr native_p0 = global::Android.Runtime.JavaList<global::Android.Support.V7.Graphics.Palette.Swatch>.ToLocalJniHandle (p0);
+				IntPtr native_swatches = global::Android.Runtime.JavaList<global::Android.Support.V7.Graphics.Palette.Swatch>.ToLocalJniHandle (swatches);
 				try {
-					SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor_Ljava_util_List_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
-					JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Ljava_util_List_, new JValue (native_p0));
+					SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor_Ljava_util_List_, new JValue (native_swatches)), JniHandleOwnership.TransferLocalRef);
+					JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_Ljava_util_List_, new JValue (native_swatches));
 				} finally {
-					JNIEnv.DeleteLocalRef (native_p0);
+					JNIEnv.DeleteLocalRef (native_swatches);
 				}
 			}
 
 			[Register ("addFilter", "(Landroid/support/v7/graphics/Palette$Filter;)Landroid/support/v7/graphics/Palette$Builder;", "")]
-			public global::Android.Support.V7.Graphics.Palette.Builder AddFilter (global::Android.Support.V7.Graphics.Palette.IFilter p0)
+			public global::Android.Support.V7.Graphics.Palette.Builder AddFilter (global::Android.Support.V7.Graphics.Palette.IFilter filter)
 			{
 				if (id_addFilter_Landroid_support_v7_graphics_Palette_Filter_ == IntPtr.Zero)
 					id_addFilter_Landroid_support_v7_graphics_Palette_Filter_ = JNIEnv.GetMethodID (class_ref, "addFilter", "(Landroid/support/v7/graphics/Palette$Filter;)Landroid/support/v7/graphics/Palette$Builder;");
 				try {
-					return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Graphics.Palette.Builder> (JNIEnv.CallObjectMethod (Handle, id_addFilter_Landroid_support_v7_graphics_Palette_Filter_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Graphics.Palette.Builder> (JNIEnv.CallObjectMethod (Handle, id_addFilter_Landroid_support_v7_graphics_Palette_Filter_, new JValue (filter)), JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
 
 			[Register ("addTarget", "(Landroid/support/v7/graphics/Target;)Landroid/support/v7/graphics/Palette$Builder;", "")]
-			public global::Android.Support.V7.Graphics.Palette.Builder AddTarget (global::Android.Support.V7.Graphics.Target p0)
+			public global::Android.Support.V7.Graphics.Palette.Builder AddTarget (global::Android.Support.V7.Graphics.Target target)
 			{
 				if (id_addTarget_Landroid_support_v7_graphics_Target_ == IntPtr.Zero)
 					id_addTarget_Landroid_support_v7_graphics_Target_ = JNIEnv.GetMethodID (class_ref, "addTarget", "(Landroid/support/v7/graphics/Target;)Landroid/support/v7/graphics/Palette$Builder;");
 				try {
-					return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Graphics.Palette.Builder> (JNIEnv.CallObjectMethod (Handle, id_addTarget_Landroid_support_v7_graphics_Target_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Graphics.Palette.Builder> (JNIEnv.CallObjectMethod (Handle, id_addTarget_Landroid_support_v7_graphics_Target_, new JValue (target)), JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -545,12 +545,12 @@ namespace Android.Support.V7.Graphics {
 			static IntPtr id_setRegion_IIII;
 
 			[Register ("generate", "(Landroid/support/v7/graphics/Palette$PaletteAsyncListener;)Landroid/os/AsyncTask;", "")]
-			public global::Android.OS.AsyncTask Generate (global::Android.Support.V7.Graphics.Palette.IPaletteAsyncListener p0)
+			public global::Android.OS.AsyncTask Generate (global::Android.Support.V7.Graphics.Palette.IPaletteAsyncListener listener)
 			{
 				if (id_generate_Landroid_support_v7_graphics_Palette_PaletteAsyncListener_ == IntPtr.Zero)
 					id_generate_Landroid_support_v7_graphics_Palette_PaletteAsyncListener_ = JNIEnv.GetMethodID (class_ref, "generate", "(Landroid/support/v7/graphics/Palette$PaletteAsyncListener;)Landroid/os/AsyncTask;");
 				try {
-					return global::Java.Lang.Object.GetObject<global::Android.OS.AsyncTask> (JNIEnv.CallObjectMethod (Handle, id_generate_Landroid_support_v7_graphics_Palette_PaletteAsyncListener_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Android.OS.AsyncTask> (JNIEnv.CallObjectMethod (Handle, id_generate_Landroid_support_v7_graphics_Palette_PaletteAsyncListener_, new JValue (listener)), JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -566,45 +566,45 @@ namespace Android.Support.V7.Graphics {
 			}
 
 			[Register ("maximumColorCount", "(I)Landroid/support/v7/graphics/Palette$Builder;", "")]
-			public global::Android.Support.V7.Graphics.Palette.Builder MaximumColorCount (int p0)
+			public global::Android.Support.V7.Graphics.Palette.Builder MaximumColorCount (int colors)
 			{
 				if (id_maximumColorCount_I == IntPtr.Zero)
 					id_maximumColorCount_I = JNIEnv.GetMethodID (class_ref, "maximumColorCount", "(I)Landroid/support/v7/graphics/Palette$Builder;");
 				try {
-					return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Graphics.Palette.Builder> (JNIEnv.CallObjectMethod (Handle, id_maximumColorCount_I, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Graphics.Palette.Builder> (JNIEnv.CallObjectMethod (Handle, id_maximumColorCount_I, new JValue (colors)), JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
 
 			[Register ("resizeBitmapArea", "(I)Landroid/support/v7/graphics/Palette$Builder;", "")]
-			public global::Android.Support.V7.Graphics.Palette.Builder ResizeBitmapArea (int p0)
+			public global::Android.Support.V7.Graphics.Palette.Builder ResizeBitmapArea (int area)
 			{
 				if (id_resizeBitmapArea_I == IntPtr.Zero)
 					id_resizeBitmapArea_I = JNIEnv.GetMethodID (class_ref, "resizeBitmapArea", "(I)Landroid/support/v7/graphics/Palette$Builder;");
 				try {
-					return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Graphics.Palette.Builder> (JNIEnv.CallObjectMethod (Handle, id_resizeBitmapArea_I, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Graphics.Palette.Builder> (JNIEnv.CallObjectMethod (Handle, id_resizeBitmapArea_I, new JValue (area)), JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
 
 			[Register ("resizeBitmapSize", "(I)Landroid/support/v7/graphics/Palette$Builder;", "")]
-			public global::Android.Support.V7.Graphics.Palette.Builder ResizeBitmapSize (int p0)
+			public global::Android.Support.V7.Graphics.Palette.Builder ResizeBitmapSize (int maxDimension)
 			{
 				if (id_resizeBitmapSize_I == IntPtr.Zero)
 					id_resizeBitmapSize_I = JNIEnv.GetMethodID (class_ref, "resizeBitmapSize", "(I)Landroid/support/v7/graphics/Palette$Builder;");
 				try {
-					return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Graphics.Palette.Builder> (JNIEnv.CallObjectMethod (Handle, id_resizeBitmapSize_I, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Graphics.Palette.Builder> (JNIEnv.CallObjectMethod (Handle, id_resizeBitmapSize_I, new JValue (maxDimension)), JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
 
 			[Register ("setRegion", "(IIII)Landroid/support/v7/graphics/Palette$Builder;", "")]
-			public global::Android.Support.V7.Graphics.Palette.Builder SetRegion (int p0, int p1, int p2, int p3)
+			public global::Android.Support.V7.Graphics.Palette.Builder SetRegion (int left, int top, int right, int bottom)
 			{
 				if (id_setRegion_IIII == IntPtr.Zero)
 					id_setRegion_IIII = JNIEnv.GetMethodID (class_ref, "setRegion", "(IIII)Landroid/support/v7/graphics/Palette$Builder;");
 				try {
-					return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Graphics.Palette.Builder> (JNIEnv.CallObjectMethod (Handle, id_setRegion_IIII, new JValue (p0), new JValue (p1), new JValue (p2), new JValue (p3)), JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Android.Support.V7.Graphics.Palette.Builder> (JNIEnv.CallObjectMethod (Handle, id_setRegion_IIII, new JValue (left), new JValue (top), new JValue (right), new JValue (bottom)), JniHandleOwnership.TransferLocalRef);
 				} finally {
 				}
 			}
@@ -927,15 +927,15 @@ namespace Android.Support.V7.Graphics {
 			static IntPtr id_ctor_II;
 
 			[Register (".ctor", "(II)V", "")]
-			public Swatch (int p0, int p1) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+			public Swatch (int color, int population) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
 				if (Handle != IntPtr.Zero)
 					return;
 				if (id_ctor_II == IntPtr.Zero)
 					id_ctor_II = JNIEnv.GetMethodID (class_ref, "<init>", "(II)V");
 				try {
-					SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor_II, new JValue (p0), new JValue (p1)), JniHandleOwnership.TransferLocalRef);
-					JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_II, new JValue (p0), new JValue (p1));
+					SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor_II, new JValue (color), new JValue (population)), JniHandleOwnership.TransferLocalRef);
+					JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_II, new JValue (color), new JValue (population));
 				} finally {
 				}
 			}
